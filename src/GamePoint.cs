@@ -557,6 +557,11 @@ public class GamePoint : MonoBehaviour
     {
         badMoveTxt.SetActive(false);
     }
+    void tioff()
+    {
+        // Invoked 0.5 s after a zone is left: the hold timer stays off.
+        TimerBool = false;
+    }
     /// <summary>
     /// Fail screen. It mutes all audio through the global listener volume and records SoundOnOff as
     /// 1. reward12 reverses both.
