@@ -38,7 +38,7 @@ namespace UnityEngine
                 .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length <= 1);
             if (method == null)
             {
-                if (logMissing) { Debug.LogError("Trying to Invoke method: " + GetType().Name + "." + methodName + " couldn't be called."); }
+                if (logMissing) { Debug.LogError("Invoke: " + GetType().Name + " has no method named " + methodName); }
                 return null;
             }
             object[] arguments = method.GetParameters().Length == 1 ? new[] { value } : null;
