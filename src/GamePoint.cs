@@ -197,8 +197,8 @@ public class GamePoint : MonoBehaviour
       
 
         // Per-level star display for levels 1 to 20. Below 30 s the third star hides and below 15
-        // s the second hides. At or under 0 the fail canvas is called again every frame until the
-        // timer moves back up.
+        // s the second hides. At or under 0 the first hides and the fail canvas is called again
+        // every frame until the timer moves back up.
         if (PlayerPrefs.GetInt("LevelNumber") == 1)
         {
             if(timer<30){
@@ -207,7 +207,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -222,7 +222,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -237,7 +237,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -252,7 +252,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -268,7 +268,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -283,7 +283,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -298,7 +298,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -313,7 +313,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -330,7 +330,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -345,7 +345,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -361,7 +361,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -376,7 +376,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -392,7 +392,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -407,7 +407,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -423,7 +423,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -438,7 +438,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -454,7 +454,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -469,7 +469,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -485,7 +485,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -500,7 +500,7 @@ public class GamePoint : MonoBehaviour
             if(timer<15){
                 star2.enabled = false;
             }
-            if(timer == 0){
+            if(timer <= 0){
                 star1.enabled = false;
             }
             if(timer <= 0){
@@ -667,15 +667,15 @@ public class GamePoint : MonoBehaviour
     {
         
         print("sfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsdfsd");
-        // StarNumber is 3 above 60 s, 2 strictly between 15 and 30 s, and 1 at exactly 0. Any
-        // other remaining time keeps whatever StarNumber already held, which starts at 0.
-        if (timer > 60){
+        // StarNumber matches the stars Update still shows: 3 from 30 s up, 2 from 15 s to
+        // under 30 s, and 1 below 15 s.
+        if (timer >= 30){
              StarNumber = 3;
         }
-         if (timer > 15 && timer < 30){
+         if (timer >= 15 && timer < 30){
             StarNumber = 2;
         }
-        if (timer == 0){
+        if (timer < 15){
             StarNumber = 1;
         }
 
@@ -911,7 +911,7 @@ public class GamePoint : MonoBehaviour
         }
         else if (other.gameObject.tag == "sand")
         {
-            if (crane = true)
+            if (crane == true)
             {
                 clay.SetActive(true);
                 crane1 = true;
@@ -920,7 +920,7 @@ public class GamePoint : MonoBehaviour
         }
         else if (other.gameObject.tag == "sand1")
         {
-            if (crane = true)
+            if (crane == true)
             {
                 clay1.SetActive(true);
                 crane1 = true;
@@ -929,7 +929,7 @@ public class GamePoint : MonoBehaviour
         }
         else if (other.gameObject.tag == "sand2")
         {
-            if (crane = true)
+            if (crane == true)
             {
                 clay3.SetActive(true);
                 crane1 = true;
@@ -937,7 +937,7 @@ public class GamePoint : MonoBehaviour
         }
         else if (other.gameObject.tag == "sand3")
         {
-            if (crane = true)
+            if (crane == true)
             {
                 clay4.SetActive(true);
                 crane1 = true;

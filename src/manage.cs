@@ -393,8 +393,8 @@ public class manage : MonoBehaviour{
 			
 				
 				// Awake has no branch for level 21. This is the only place that also enables
-				// rccmain for it.
-				if(PlayerPrefs.GetInt("LevelNumber")==21){
+				// rccmain for it. The stick levels above keep the driving controls off.
+				else if(PlayerPrefs.GetInt("LevelNumber")==21){
 					rcc.gameObject.SetActive (true);
 					rccmain.enabled = true;
 				}

@@ -11,13 +11,15 @@ public class rockslider : MonoBehaviour {
 	void Start () {
 		mainSlider.value= 0 ;
 		win = false;
+		// The count is static, so a replayed or reloaded level starts it again from 0.
+		rock2nd.a = 0;
 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Maps the rock count to bar steps. For example, 7 gives 0.45, 14 matches no step and
-		// keeps 0.80, and 15 fills the bar and wins.
+		// keeps 0.80, and 15 or more fills the bar and wins.
 		if (rock2nd.a>=0 && rock2nd.a<3) {
 						mainSlider.value = 0.15f;
 				}
@@ -36,10 +38,10 @@ public class rockslider : MonoBehaviour {
 		if (rock2nd.a>=13 && rock2nd.a<14) {
 			mainSlider.value = 0.80f;
 		}
-		if (rock2nd.a==15) {
+		if (rock2nd.a>=15) {
 			mainSlider.value = 1f;
 		}
-		if (rock2nd.a==15 && !win) {
+		if (rock2nd.a>=15 && !win) {
 			GamePoint.game.EndCanWin ();
 			win = true;
 		}

@@ -51,7 +51,7 @@ public class LevelTests : Fresh
         foreach (GameObject camera in level.anicam) { camera.GetComponent<Animator>().enabled = false; }
         level.rccmain.enabled = level.mobile.enabled = false;
         level.instremove();
-        Assert.True(Time.timeScale == 1 && level.tim && level.rcc.activeSelf);
+        Assert.True(Time.timeScale == 1 && level.tim && level.rcc.activeSelf != stick);
         Assert.DoesNotContain(level.instructions, instructions => instructions.activeSelf);
         Assert.All(level.anicam.Take(10), camera => Assert.True(camera.GetComponent<Animator>().enabled));
         Assert.Equal(stick, level.mobilestick.activeSelf && level.mobile.enabled);
@@ -139,9 +139,9 @@ public class LevelTests : Fresh
     }
 
     [Theory]
-    [InlineData(200, 3)]
+    [InlineData(45, 3)]
     [InlineData(20, 2)]
-    [InlineData(45, 0)]
+    [InlineData(10, 1)]
     public void StarsSavedFollowTheTimeLeft(int left, int stars)
     {
         GamePoint vehicle = Play(12);

@@ -42,6 +42,8 @@ public class ZoneTests : Fresh
     public void CraneLoadsThreeRocksThenWins()
     {
         GamePoint vehicle = Play(8);
+        Enter(vehicle, Scenes.Zone("sand"));
+        Assert.False(vehicle.crane || vehicle.crane1 || vehicle.clay.activeSelf);
         Collider craneZone = Scenes.Zone("crane");
         Scenes.Stay(vehicle, craneZone, 0.1f);
         Assert.True(vehicle.cranebtn.activeSelf && !craneZone.gameObject.activeSelf);
@@ -49,6 +51,7 @@ public class ZoneTests : Fresh
         Assert.True(!vehicle.gameObject.activeSelf && vehicle.cranepanel.activeSelf && vehicle.crandumm.activeSelf);
         crancon2 control = Scenes.Add<crancon2>("towercrane");
         GamePoint crane = Scenes.Vehicle(vehicle.q);
+        crane.crane = true; // the crane's own GamePoint, set in its scene
         loader truck = Scenes.Add<loader>("loader");
         truck.a = crane;
         control.lefttrue();
@@ -82,7 +85,7 @@ public class ZoneTests : Fresh
         rockmo mover = Scenes.Add<rockmo>("mover");
         mover.MissileBarrel.gameObject.name = "mover rock";
         rockslider bar = Scenes.Add<rockslider>("bar");
-        rock2nd.a = 0;
+        rock2nd.a = 15;
         Host.Run(0.1f);
         Collider rock = Scenes.Zone("rock");
         pusher.gameObject.SendMessage("OnTriggerStay", rock);
@@ -98,7 +101,9 @@ public class ZoneTests : Fresh
         Assert.True(vehicle.lvl6[2].activeSelf);
         Assert.Equal(new Vector3(31.85f, 0.54f, 24.62f), GameObject.Find("MissileBarrel(Clone)").transform.position);
         Assert.Equal(new Vector3(32.64f, 3.17f, 22.24f), GameObject.Find("mover rock(Clone)").transform.position);
-        rock2nd.a = 15;
+        rock2nd.a = 14;
+        Exit(pusher, rock);
+        Exit(pusher, rock);
         Host.Run(1);
         Assert.Equal(1f, bar.mainSlider.value);
         Assert.True(vehicle.imageComplete.activeSelf);
