@@ -37,7 +37,7 @@ public class GamePoint : MonoBehaviour
     public Image star3;
     public GameObject partic;
     public GameObject badMoveTxt;
-   private bool Ads;
+   private bool adShown;
     public AudioSource rockfall;
     public AudioSource mainaudio;
     public GameObject arrow;
@@ -153,7 +153,7 @@ public class GamePoint : MonoBehaviour
 
         
         badMoveTxt.SetActive(false);
-        Ads =false ;
+        adShown =false ;
     }
     void canvason()
     {
@@ -583,9 +583,9 @@ public class GamePoint : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
         {
-             // Ads is set after the first attempt, so at most one fail or win ad sequence runs per
-             // scene load.
-             if(!Ads)
+             // adShown is set after the first attempt, so at most one fail or win ad sequence runs
+             // per scene load.
+             if(!adShown)
              {
              Admob.Instance().removeBanner("defaultBanner");
              Admob.Instance().showBannerRelative(AdSize.MediumRectangle, AdPosition.TOP_LEFT, 0, "defaultBanner");
@@ -610,7 +610,7 @@ public class GamePoint : MonoBehaviour
              
 
          }
-         Ads = true;
+         adShown = true;
      }
         }
     }
@@ -634,7 +634,7 @@ public class GamePoint : MonoBehaviour
       {
                 if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
                 {
-                   if(!Ads)
+                   if(!adShown)
             {
                     Admob.Instance().removeBanner("defaultBanner");
                     Admob.Instance().showBannerRelative(AdSize.MediumRectangle, AdPosition.TOP_LEFT, 0, "defaultBanner");
@@ -654,7 +654,7 @@ public class GamePoint : MonoBehaviour
                             }
                         }
                 
-                         Ads = true;
+                         adShown = true;
             } 
                 }
 
