@@ -364,8 +364,8 @@ public class manage : MonoBehaviour{
 		// instructions needs at least 20 entries and anicam at least 10, or this throws
 		// IndexOutOfRangeException. Every pass sets the same values, so the end state matches a
 		// single pass.
-		for (int aaa = 0; aaa <= 19; aaa++) {
-				instructions [aaa].gameObject.SetActive (false);
+		for (int i = 0; i <= 19; i++) {
+				instructions [i].gameObject.SetActive (false);
 				// Undoes stop(), which had slowed time to 0.0001.
 				Time.timeScale = 1;
 				// Marks that play has started. Awake cleared this flag.
@@ -386,8 +386,8 @@ public class manage : MonoBehaviour{
 				if ( PlayerPrefs.GetInt("LevelNumber")==2 || PlayerPrefs.GetInt("LevelNumber")==10 || PlayerPrefs.GetInt("LevelNumber")==12|| PlayerPrefs.GetInt("LevelNumber")==20) {
 				rcc.gameObject.SetActive(false);
 				mobilestick.SetActive(true);
-				mobile.gameObject.GetComponent<Image>().enabled=true;
-				imageextra.gameObject.GetComponent<Image>().enabled=true;
+				mobile.enabled=true;
+				imageextra.enabled=true;
 					
 				}
 			

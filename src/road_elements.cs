@@ -39,7 +39,7 @@ public class road_elements : MonoBehaviour {
         rockpan.SetActive(false);
         rock2.SetActive(true);
         cube.SetActive(false);
-        ani.GetComponent<Animator>().enabled = true;
+        ani.enabled = true;
         camoof.SetActive(true);
         cam.SetActive(false);
         rcccanvas.SetActive(false);
