@@ -30,34 +30,26 @@ public class scrollbarvalue : MonoBehaviour {
         if (PlayerPrefs.GetInt("lockNumb") <= 4)
         {
 
-            bar = GetComponent<Scrollbar>();
             bar.value = 0.013f;
 
         }
         else if (PlayerPrefs.GetInt("lockNumb") > 4 && PlayerPrefs.GetInt("lockNumb") <= 8)
         {
-            bar = GetComponent<Scrollbar>();
-
             bar.value = 0.255f;
 
         }
         else if (PlayerPrefs.GetInt("lockNumb") > 8 && PlayerPrefs.GetInt("lockNumb") <= 12)
         {
-            bar = GetComponent<Scrollbar>();
             bar.value = 0.49f;
 
         }
         else if (PlayerPrefs.GetInt("lockNumb") > 12 && PlayerPrefs.GetInt("lockNumb") <= 16)
         {
-            bar = GetComponent<Scrollbar>();
-
             bar.value = 0.75f;
 
         }
         else if (PlayerPrefs.GetInt("lockNumb") > 16)
         {
-            bar = GetComponent<Scrollbar>();
-
             bar.value = 0.986f;
 
         }
